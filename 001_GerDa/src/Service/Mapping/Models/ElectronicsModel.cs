@@ -1,0 +1,11 @@
+namespace GerDa.Service.Mapping.Models;
+
+/// <summary>
+/// Single-language view of an electronics habit. Text holds the label in the chosen language.
+/// </summary>
+public class ElectronicsModel
+{
+    public int ElectronicsId { get; set; }
+    public double Co2 { get; set; }
+    public string Text { get; set; } = string.Empty;
+}
