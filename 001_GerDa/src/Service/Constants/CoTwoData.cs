@@ -54,25 +54,23 @@ namespace GerDa.Service.Constants
         {
             new()
             {
-                // The Danish and German labels in this group describe different frequencies, so
-                // the figure follows the ID and not the wording.
                 ShoppingID = 1,
                 DanishText = "Køber nyt tøj engang om måneden",
-                GermanText = "Shopping 1-2 Mal(e) in der Woche",
+                GermanText = "Shopping 1-3 Mal(e) im Monat",
                 CO2 = (double)12 * 45
             },
             new()
             {
                 ShoppingID = 2,
                 DanishText = "Køber nyt tøj et par gange om året",
-                GermanText = "Shopping 1-3 Mal(e) im Monat",
+                GermanText = "Shopping 1-6 Mal(e) im Jahr",
                 CO2 = (double)5 * 45
             },
             new()
             {
                 ShoppingID = 3,
                 DanishText = "Følger med nyeste trends og køber nyt tit",
-                GermanText = "Shopping 1-6 Mal(e) im Jahr",
+                GermanText = "Shopping 1-2 Mal(e) in der Woche",
                 CO2 = (double)24 * 45
             },
             new()

@@ -6,6 +6,6 @@ namespace GerDa.Service.Mapping.Models;
 public class ElectronicsModel
 {
     public int ElectronicsId { get; set; }
-    public double Co2 { get; set; }
+    public double CO2 { get; set; }
     public string Text { get; set; } = string.Empty;
 }
