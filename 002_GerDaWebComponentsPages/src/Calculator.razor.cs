@@ -237,8 +237,8 @@ namespace GerDa.Web.Components.Pages
 
         private async Task Calculate()
         {
-            // Food, energy and streaming are treated as daily values and scaled by 365. Transport
-            // is treated as weekly and scaled by 52.
+            // Streaming is treated as a daily value and scaled by 365; the food and energy figures
+            // are yearly already. Transport is treated as weekly and scaled by 52.
             int days = 365;
             int week = 52;
             // The culture is captured with each entry so the parent page can label the chart in

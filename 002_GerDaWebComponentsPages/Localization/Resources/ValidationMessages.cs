@@ -1,0 +1,8 @@
+namespace GerDa.Web.Localization.Resources;
+
+/// <summary>
+/// Marker type for IStringLocalizer&lt;ValidationMessages&gt;.
+/// </summary>
+public class ValidationMessages
+{
+}
