@@ -1,6 +1,7 @@
 using System.Globalization;
 using GerDa.Mapping.Models;
 using GerDa.Service.Constants;
+using GerDa.Service.Constants.Models;
 using GerDa.Service.Mapping;
 using GerDa.Service.Mapping.Models;
 using Xunit;
@@ -30,13 +31,13 @@ public class LibraryTests
     [Fact]
     public void Map_FillsIdFigureAndTextInTheChosenLanguage()
     {
-        var danish = GenericMapper.Map<GerDa.Service.Constants.Models.FoodType, FoodTypeModel>(CoTwoData.FoodTypes[1], Language.Danish);
+        var danish = GenericMapper.Map<FoodType, FoodTypeModel>(CoTwoData.FoodTypes[1], Language.Danish);
         Assert.Equal((2, 2463.75, "Øksekød hver dag (250g)"), (danish.FoodTypeID, danish.CO2.Value, danish.Text));
 
-        var shopping = GenericMapper.Map<GerDa.Service.Constants.Models.Shopping, ShoppingModel>(CoTwoData.Shoppings[1], Language.German);
+        var shopping = GenericMapper.Map<Shopping, ShoppingModel>(CoTwoData.Shoppings[1], Language.German);
         Assert.Equal((2, 225d, "Shopping 1-6 Mal(e) im Jahr"), (shopping.ShoppingID, shopping.CO2.Value, shopping.Text));
 
-        var electronics = GenericMapper.Map<GerDa.Service.Constants.Models.Electronics, ElectronicsModel>(CoTwoData.Electronics[2], Language.German);
+        var electronics = GenericMapper.Map<Electronics, ElectronicsModel>(CoTwoData.Electronics[2], Language.German);
         Assert.Equal((3, 38.25, "Das Handy wird alle zwei Jahre ausgetauscht"), (electronics.ElectronicsId, electronics.CO2, electronics.Text));
     }
 }

@@ -43,7 +43,6 @@ public class WebTests : IDisposable
     // monthly shopping (540), phone every two years (38.25), 1 hour 30 minutes of streaming.
     private static void FillForm(IRenderedComponent<IComponent> cut)
     {
-        Choose(cut, 2, 4, 2);
         cut.Find("input").Change("180");
         Choose(cut, 2, 4, 2, 2, 1, 3, 1, 31);
         cut.Find("form").Submit();

@@ -4,7 +4,7 @@ namespace GerDa.Web.Model;
 
 /// <summary>
 /// The calculator form's choices. Transport, fuel and distance are optional because Calculate
-/// counts Transport as 0 without them, and StreamMinuts binds 0 from its placeholder.
+/// guards them, and StreamMinuts binds 0 from its placeholder.
 /// </summary>
 public class CO2InputModel
 {
