@@ -44,7 +44,7 @@ public class WebTests : IDisposable
     private static void FillForm(IRenderedComponent<IComponent> cut)
     {
         cut.Find("input").Change("180");
-        Choose(cut, 2, 4, 2, 2, 1, 3, 1, 31);
+        Choose(cut, 2, 4, 2, 2, 1, 3, 2, 31);
         cut.Find("form").Submit();
     }
 
@@ -57,6 +57,11 @@ public class WebTests : IDisposable
         Assert.Equal(new[] { "Food", "Shopping", "Energy", "Streaming", "Transport" }, _results.Select(r => r.Name));
         Assert.Equal(new decimal?[] { 2463.75m, 578.25m, 100m, 90 * 0.001144m * 365, 180m / 18 * 2.42m * 52 }, _results.Select(r => r.Value));
         Assert.All(_results, r => Assert.Equal("da-DK", r.Language));
+
+        // Zero hours and 30 minutes counts the minutes alone.
+        Choose(cut, 2, 4, 2, 2, 1, 3, 1, 31);
+        cut.Find("form").Submit();
+        Assert.Equal(30 * 0.001144m * 365, _results[3].Value);
     }
 
     [Fact]
@@ -115,6 +120,8 @@ public class WebTests : IDisposable
     {
         var cut = _context.Render<Home>();
         cut.Find("button").Click();
+        // A plain button, so Cancel does not also submit the form in the browser.
+        Assert.Equal("button", cut.Find("button.backBtn").GetAttribute("type"));
         cut.Find("button.backBtn").Click();
 
         Assert.Empty(cut.FindAll("form"));

@@ -34,9 +34,9 @@ namespace GerDa.Web.Components.Pages
         #endregion Navigation and Injectors
         private CO2InputModel _co2Model = new();
 
-        private List<int> Hours = Enumerable.Range(1, 24).ToList();
+        private List<int> Hours = Enumerable.Range(0, 25).ToList();
         /// <summary>
-        /// Range(0, 61) yields 0 through 60 inclusive, and Hours above yields 1 through 24.
+        /// Range(0, 61) yields 0 through 60 inclusive, and Hours above yields 0 through 24.
         /// </summary>
         private List<int> Minutes = Enumerable.Range(0, 61).ToList();
         private EditContext _editContext;
@@ -163,8 +163,9 @@ namespace GerDa.Web.Components.Pages
             // Back
             builder.OpenElement(41, "button");
             builder.AddAttribute(42, "class", "backBtn");
-            builder.AddAttribute(43, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, GoBack));
-            builder.AddContent(44, Localizer["Cancel"].Value);
+            builder.AddAttribute(43, "type", "button");
+            builder.AddAttribute(44, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, GoBack));
+            builder.AddContent(45, Localizer["Cancel"].Value);
             builder.CloseElement();
         }
 
