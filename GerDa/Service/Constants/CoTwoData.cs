@@ -20,7 +20,7 @@ namespace GerDa.Service.Constants
             SocialStreamID = 1,
             DanishText = "Stream pr min",
             GermanText = "Stream pro Minute",
-            CO2 = (double)0.001144
+            CO2 = 0.001144
         };
         #endregion
 
@@ -33,14 +33,14 @@ namespace GerDa.Service.Constants
                 EnergyID = 1,
                 DanishText = "Slukker altid tv, pc og lys når det ikke bruges",
                 GermanText = "Schalte immer den Pc, Fernseher und das Licht aus, wenn es nicht gebraucht wird",
-                CO2 = (double)0
+                CO2 = 0
             },
             new()
             {
                 EnergyID = 2,
                 DanishText = "Glemmer tit at slukke pc, tv og lys når det ikke bruges",
                 GermanText = "Vergesse oft den PC, Fernseher und das Licht auszuschalten, wenn es nicht gebraucht wird",
-                CO2 = (double)100
+                CO2 = 100
             }
         }.AsReadOnly();
         #endregion
@@ -57,28 +57,28 @@ namespace GerDa.Service.Constants
                 ShoppingID = 1,
                 DanishText = "Køber nyt tøj engang om måneden",
                 GermanText = "Shopping 1-3 Mal(e) im Monat",
-                CO2 = (double)12 * 45
+                CO2 = 12 * 45
             },
             new()
             {
                 ShoppingID = 2,
                 DanishText = "Køber nyt tøj et par gange om året",
                 GermanText = "Shopping 1-6 Mal(e) im Jahr",
-                CO2 = (double)5 * 45
+                CO2 = 5 * 45
             },
             new()
             {
                 ShoppingID = 3,
                 DanishText = "Følger med nyeste trends og køber nyt tit",
                 GermanText = "Shopping 1-2 Mal(e) in der Woche",
-                CO2 = (double)24 * 45
+                CO2 = 24 * 45
             },
             new()
             {
                 ShoppingID = 4,
                 DanishText = "Køber kun genbrug",
                 GermanText = "Kauft nur recycelt",
-                CO2 = (double)0
+                CO2 = 0
             }
         }.AsReadOnly();
         #endregion
@@ -95,7 +95,7 @@ namespace GerDa.Service.Constants
                 FoodTypeID = 1,
                 DanishText = "Veganer",
                 GermanText = "Veganer",
-                CO2 = (double)0
+                CO2 = 0
             },
             new()
             {
@@ -109,14 +109,14 @@ namespace GerDa.Service.Constants
                 FoodTypeID = 3,
                 DanishText = "Kylling hver dag ",
                 GermanText = "Hänchen pro Tag",
-                CO2 = (double)1131.5 / 4
+                CO2 = 1131.5 / 4
             },
             new()
             {
                 FoodTypeID = 4,
                 DanishText = "Fisk hver dag ",
                 GermanText = "Fisch pro Tag",
-                CO2 = (double)2883.5 / 4
+                CO2 = 2883.5 / 4
             },
             new()
             {
@@ -140,14 +140,14 @@ namespace GerDa.Service.Constants
                 FuelID = 1,
                 DanishText = "Benzin",
                 GermanText = "Benzin",
-                CO2 = (double)2.178
+                CO2 = 2.178
             },
             new()
             {
                 FuelID = 2,
                 DanishText = "Diesel",
                 GermanText = "Diesel",
-                CO2 = (double)2.420
+                CO2 = 2.420
             },
         }.AsReadOnly();
         #endregion
@@ -164,56 +164,56 @@ namespace GerDa.Service.Constants
                 TransportID = 1,
                 DanishText = "El-bil",
                 GermanText = "E-Auto",
-                CO2 = (double)0
+                CO2 = 0
             },
             new()
             {
                 TransportID = 2,
                 DanishText = "Gå og cykler",
                 GermanText = "Gehen und Fahrrad fahren",
-                CO2 = (double)0
+                CO2 = 0
             },
             new()
             {
                 TransportID = 3,
                 DanishText = "Offentlig transport",
                 GermanText = "Öffentlicher Transport",
-                CO2 = (double)0
+                CO2 = 0
             },
             new()
             {
                 TransportID = 4,
                 DanishText = "Stationcar mindre end 10 år gammel",
                 GermanText = "Stationcar weniger als 10 Jahre alt",
-                CO2 = (double)18
+                CO2 = 18
             },
             new()
             {
                 TransportID = 5,
                 DanishText = "Stationcar mere end 10 år gammel",
                 GermanText = "Stationcar mehr als 10 Jahre alt",
-                CO2 = (double)12
+                CO2 = 12
             },
             new()
             {
                 TransportID = 6,
                 DanishText = "Person bil mindre end 10 år gammel",
                 GermanText = "PKW weniger als 10 Jahre alt",
-                CO2 = (double)26
+                CO2 = 26
             },
             new()
             {
                 TransportID = 7,
                 DanishText = "Person bil mere end 10 år gammel",
                 GermanText = "PKW mehr als 10 Jahre alt",
-                CO2 = (double)16
+                CO2 = 16
             },
             new()
             {
                 TransportID = 8,
                 DanishText = "Hybrid bil",
                 GermanText = "Hybrid Auto",
-                CO2 = (double)20
+                CO2 = 20
             },
         }.AsReadOnly();
         #endregion
@@ -230,28 +230,28 @@ namespace GerDa.Service.Constants
                 ElectronicsId = 1,
                 DanishText = "Mobil udskiftes når den går i stykker",
                 GermanText = "Das Handy wird ersetzt, wenn es kaputt geht",
-                CO2 = ((double)76.5) / 4
+                CO2 = 76.5 / 4
             },
             new()
             {
                 ElectronicsId = 2,
                 DanishText = "Mobil udskiftes engang om året",
                 GermanText = "Das Handy wird einmal im Jahr ausgetauscht",
-                CO2 = (double)76.5
+                CO2 = 76.5
             },
             new()
             {
                 ElectronicsId = 3,
                 DanishText = "Mobil udskiftes hver andet året",
                 GermanText = "Das Handy wird alle zwei Jahre ausgetauscht",
-                CO2 = ((double)76.5) / 2
+                CO2 = 76.5 / 2
             },
             new()
             {
                 ElectronicsId = 4,
                 DanishText = "Jeg elsker elektronik, udkifter tit",
                 GermanText = "Ich liebe Elektronik, wechsle oft aus",
-                CO2 = (double)400
+                CO2 = 400
             }
         }.AsReadOnly();
         #endregion
@@ -269,7 +269,7 @@ namespace GerDa.Service.Constants
                 DanishName = "gange på Økonomiklasse",
                 DanishText = "at flyve ",
                 GermanName = "Economy class zu Fliegen",
-                CO2 = (double)800,
+                CO2 = 800,
             },
 
              new()
@@ -278,7 +278,7 @@ namespace GerDa.Service.Constants
                 DanishName = "dåse Coca-Cola",
                 DanishText = "at drikke ",
                 GermanName = "dose Coca-Cola",
-                CO2 = (double)0.17,
+                CO2 = 0.17,
             },
              new()
             {
@@ -286,7 +286,7 @@ namespace GerDa.Service.Constants
                 DanishName = "æbler",
                 DanishText = "at spise ",
                 GermanName = "Äpfel",
-                CO2 = (double)0.4,
+                CO2 = 0.4,
             },
         };
 
